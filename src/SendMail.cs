@@ -1,0 +1,255 @@
+using System.Text;
+using System.Linq;
+using System.Windows.Forms;
+using Retail.Util;
+using System;
+using System.Net.Mail;
+using System.Net;
+using Retail.Object;
+
+namespace Addon.SendMail
+{
+    public class SendMail : Retail.Object.ISendMail
+    {
+        private frmDeamon m_frmDeamon;
+
+        public SendMail()
+        {
+        }
+
+        #region ISendMail ImplementS
+
+        /// <summary>
+        /// Send Email
+        /// if something wrong with the SMTP server, falls back to our server when the store is set to use the Renravel server
+        /// </summary>
+        public void Send(EMailMessage mail)
+        {
+            try
+            {
+                // Settings that fail CanSendEmail give a null client here; the check on the next
+                // line throws before that null is used.
+                using (SmtpClient client = CreateSMTPClient(mail.SMTPSetting))
+                {
+                    if (!CheckMailServer(mail.SMTPSetting))
+                        throw new UTongException(LoginLanguage.Instance.GetValue("6296"));
+                    // An empty recipient list is treated as a successful send, so the caller marks
+                    // it processed and deletes its attachment.
+                    if (mail.MailAddress.Trim() == string.Empty)
+                        return;
+                    using (MailMessage mailMessage = new MailMessage())
+                    {
+                        try
+                        {
+                            mailMessage.From = new MailAddress(mail.SMTPSetting.SnderAddress, mail.SMTPSetting.SenderName);
+                            // Recipients are comma separated; a blank entry between commas throws
+                            // in MailAddressCollection.Add and fails the whole message.
+                            mail.MailAddress.Split(',').ToList().ForEach(address => mailMessage.To.Add(address.Trim()));
+                            mailMessage.SubjectEncoding = Encoding.UTF8;
+                            // Blank subjects are replaced with a placeholder rather than sent
+                            // empty.
+                            mailMessage.Subject = mail.Title.Trim() == string.Empty ? "....." : mail.Title.Trim();
+                            mailMessage.IsBodyHtml = false;
+                            mailMessage.BodyEncoding = Encoding.UTF8;
+                            mailMessage.Body = mail.Body;
+                            mail.GetAttachments().ForEach(att => mailMessage.Attachments.Add(att));
+
+                            try
+                            {
+                                // 30 s timeout, so a stalled server cannot hold the worker thread
+                                // for the default 100 s.
+                                client.Timeout = 30000;
+                                client.Send(mailMessage);
+                            }
+                            catch
+                            {
+                                // The fallback goes through the web service only when the store
+                                // allows it; otherwise the original SMTP exception is rethrown.
+                                if (ConvertUtil.Instance.ToBoolean(mail.SMTPSetting.UseRenravelServer))
+                                {
+                                    try
+                                    {
+                                        if (!SendEmailUsingOurServer(mail)) // Fall Back
+                                            throw new UTongException(LoginLanguage.Instance.GetValue("6296"));
+                                    }
+                                    catch
+                                    {
+                                        throw;
+                                    }
+                                }
+                                else
+                                {
+                                    throw;
+                                }
+                            }
+                        }
+                        catch
+                        {
+                            throw;
+                        }
+                        finally
+                        {
+                            // Attachments are disposed to release file handles before the caller
+                            // deletes the files; if they stayed open, File.Delete would fail.
+                            foreach (var attachment in mailMessage?.Attachments)
+                                attachment?.Dispose();
+                        }
+
+                    }
+
+                }
+            }
+            catch
+            {
+                throw;
+            }
+            finally
+            {
+                mail.DisposeAttachments();
+            }
+        }
+
+        private static bool SendEmailUsingOurServer(EMailMessage mail, bool useHtml = false)
+        {
+            try
+            {
+                return Retail.Util.REST_Helper.SendEmail(mail.Title, mail.Body, mail.MailAddress.Split(',').ToArray(), useHtml, mail.GetFilePairs());
+            }
+            catch
+            {
+                throw;
+            }
+        }
+        #endregion
+
+        #region DeamonThread
+
+        /// <summary>
+        /// Only one daemon form per SendMail instance; repeated calls do nothing.
+        /// </summary>
+        public void StartDeamon()
+        {
+            try
+            {
+                if (m_frmDeamon != null)
+                    return;
+                m_frmDeamon = new frmDeamon();
+                m_frmDeamon.Show();
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public void ExcuteDeamon()
+        {
+            try
+            {
+                if (m_frmDeamon == null)
+                    return;
+                m_frmDeamon.IsForceExcute = true;
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public void StopDeamon()
+        {
+            try
+            {
+                if (m_frmDeamon == null)
+                    return;
+                m_frmDeamon.Close();
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Uses settings built by the SMTPSettings constructor. Any exception counts as "cannot
+        /// send", so callers get false instead of an error.
+        /// </summary>
+        public bool CheckMailServer()
+        {
+            try
+            {
+                return CheckMailServer(new SMTPSettings());
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
+        public bool CheckMailServer(SMTPSettings sMTPSettings)
+        {
+            try
+            {
+                if (!CanSendEmail(sMTPSettings))
+                    return false;
+                // The web service route does not use the SMTP host, so the port probe is skipped.
+                if (sMTPSettings.UseRenravelServer)
+                    return true;
+                return NetUtil.Instance.CheckRemotePort(sMTPSettings.Host, ConvertUtil.Instance.ToInt32(sMTPSettings.Port));
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
+
+        /// <summary>
+        /// Create Instance of SMTP Client
+        /// </summary>
+        public static SmtpClient CreateSMTPClient(SMTPSettings sMTPSettings)
+        {
+            try
+            {
+                if (!CanSendEmail(sMTPSettings))
+                    return null; // if Setting then Cannot Send Mail
+                return new SmtpClient
+                {
+                    Host = sMTPSettings.Host,
+                    Port = ConvertUtil.Instance.ToInt32(sMTPSettings.Port),
+                    Credentials = new NetworkCredential(sMTPSettings.UsertID, sMTPSettings.Password),
+                    EnableSsl = sMTPSettings.UseSSl
+                };
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Seting For BASD must be TRUE 
+        /// </summary>
+        public static bool CanSendEmail(SMTPSettings sMTPSettings)
+        {
+            // The IsBASDSet flag gates everything, and when the web service route is enabled the
+            // SMTP fields below are not required.
+            if (!sMTPSettings.IsBASDSet)
+                return false;
+            if (sMTPSettings.UseRenravelServer)
+                return true;
+            if (string.IsNullOrEmpty(sMTPSettings.Host) ||
+                string.IsNullOrEmpty(sMTPSettings.Port) ||
+                string.IsNullOrEmpty(sMTPSettings.UsertID) ||
+                string.IsNullOrEmpty(sMTPSettings.Password) ||
+                string.IsNullOrEmpty(sMTPSettings.SnderAddress) ||
+                string.IsNullOrEmpty(sMTPSettings.SenderName))
+                return false;
+            return true;
+        }
+
+
+        #endregion
+
+    }
+}
