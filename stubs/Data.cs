@@ -202,7 +202,7 @@ namespace Retail.DataLayer
 
         private static IEnumerable<DataRow> FindRows(DataTable table, Dictionary<string, string> parameters, params string[] keys)
         {
-            return table.Rows.Cast<DataRow>().Where(row => keys.All(key => ConvertUtil.Instance.ToString(row[key]) == parameters[key])).ToList();
+            return table.Rows.Cast<DataRow>().Where(row => keys.All(key => ConvertUtil.Instance.ToString(row[key]) == parameters[key]));
         }
 
         private DataSet Write(DataSet database, string tableName, Dictionary<string, string> parameters, bool insert, params string[] keys)

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Retail.Component.Base;
 using Retail.DataAccess;
@@ -33,10 +34,10 @@ namespace Addon.SendMail.Tests
                 Assert.True(Pos.PumpUntil(() => !File.Exists(file), 15));
                 Assert.Equal("ann@example.com", Assert.Single(Assert.Single(sink.Mails).To));
                 Assert.Contains("receipt 44", Pos.Decoded(sink.Mails[0].Data));
-                Assert.Equal(new object[] { "1", "0" }, new[] { Pos.Row(database, "01", "2")["ProcessType"], Pos.Row(database, "01", "2")["FailCount"] });
-                Assert.Equal(new object[] { "0", "1" }, new[] { Pos.Row(database, "01", "1")["ProcessType"], Pos.Row(database, "01", "1")["FailCount"] });
-                Assert.Equal(new object[] { "0", "0" }, new[] { Pos.Row(database, "02", "1")["ProcessType"], Pos.Row(database, "02", "1")["FailCount"] });
-                Assert.Equal(new object[] { "0", "3" }, new[] { Pos.Row(database, "01", "3")["ProcessType"], Pos.Row(database, "01", "3")["FailCount"] });
+                Assert.Equal("1/0", Pos.State(database, "01", "2"));
+                Assert.Equal("0/1", Pos.State(database, "01", "1"));
+                Assert.Equal("0/0", Pos.State(database, "02", "1"));
+                Assert.Equal("0/3", Pos.State(database, "01", "3"));
 
                 CommandParameter insert = new DLMailManage().sp_MailManage_InsertUpdate(Pos.Queued("01", "4", "dan@example.com"));
                 new CDataLayerBase(VarDataLayer.AccessPOS).ExecProc(ref insert);
@@ -48,6 +49,41 @@ namespace Addon.SendMail.Tests
                 sendMail.StopDeamon();
                 Assert.True(Pos.PumpUntil(() => !Application.OpenForms.Cast<Form>().Any(form => form is frmDeamon), 5));
             }
+        }
+
+        [Fact]
+        public void Daemon_ReportsAnUnusableMailServerAndLeavesTheQueueAsItIs()
+        {
+            string database = Pos.LogIn(null, Pos.Queued("01", "1", "ann@example.com"));
+            ISendMail sendMail = new SendMail();
+
+            sendMail.StartDeamon();
+
+            frmDeamon daemon = Application.OpenForms.OfType<frmDeamon>().Last();
+            NotifyIcon trayIcon = (NotifyIcon)typeof(frmDeamon).GetField("notifyIcon1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(daemon);
+            Assert.True(Pos.PumpUntil(() => trayIcon.BalloonTipTitle == "6242", 10));
+            Assert.Equal("6296", trayIcon.BalloonTipText);
+            Assert.Equal("0/0", Pos.State(database, "01", "1"));
+            sendMail.StopDeamon();
+        }
+
+        [Fact]
+        public void Option_KeepsTheDialogOpenWhenThereIsNoRecordToSave()
+        {
+            Pos.LogIn(null);
+            DialogResult afterSave = DialogResult.Retry;
+            SMTPOption dialog = new SMTPOption();
+            dialog.Shown += (sender, e) =>
+            {
+                ((Button)dialog.Controls.Find("btnSave", true).Single()).PerformClick();
+                afterSave = dialog.DialogResult;
+                dialog.Close();
+            };
+
+            dialog.ShowDialog();
+
+            Assert.Equal(DialogResult.None, afterSave);
+            Assert.Null(VarObject.g_BasInfo.GetBASD("A0197"));
         }
 
         [Fact]

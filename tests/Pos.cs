@@ -32,9 +32,9 @@ namespace Addon.SendMail.Tests
             DataRow a0197 = database.Tables["BASD"].Rows[0];
             if (settings == null)
                 a0197.Delete();
-            foreach (DataColumn column in database.Tables["BASD"].Columns)
+            else
             {
-                if (settings != null)
+                foreach (DataColumn column in database.Tables["BASD"].Columns)
                     a0197[column] = typeof(BASD).GetProperty(column.ColumnName).GetValue(settings) ?? string.Empty;
             }
             foreach (MailManage mail in mails)
@@ -76,13 +76,14 @@ namespace Addon.SendMail.Tests
         }
 
         /// <summary>
-        /// The queue's row of the till and number given, as the database file holds it now.
+        /// "ProcessType/FailCount" of the queue's row of the till and number given, as the database file holds it now.
         /// </summary>
-        public static DataRow Row(string file, string posCode, string seqNo)
+        public static string State(string file, string posCode, string seqNo)
         {
             DataSet database = new DataSet();
             database.ReadXml(file, XmlReadMode.ReadSchema);
-            return database.Tables["MailManage"].Rows.Cast<DataRow>().Single(row => (string)row["POSCode"] == posCode && (string)row["SeqNo"] == seqNo);
+            DataRow mail = database.Tables["MailManage"].Rows.Cast<DataRow>().Single(row => (string)row["POSCode"] == posCode && (string)row["SeqNo"] == seqNo);
+            return mail["ProcessType"] + "/" + mail["FailCount"];
         }
 
         /// <summary>

@@ -58,7 +58,7 @@ namespace Addon.SendMail.Tests
 
             REST_Helper.OutboxFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Pos.LogIn(Pos.Settings(closedPort, false));
-            Assert.ThrowsAny<Exception>(() => m_SendMail.Send(new EMailMessage { MailAddress = "ann@example.com", Title = "Receipt", Body = "Thank you", AddFiles = { file } }));
+            Assert.Throws<UTongException>(() => m_SendMail.Send(new EMailMessage { MailAddress = "ann@example.com", Title = "Receipt", Body = "Thank you", AddFiles = { file } }));
             Assert.False(Directory.Exists(REST_Helper.OutboxFolder));
         }
 
@@ -89,17 +89,13 @@ namespace Addon.SendMail.Tests
         }
 
         [Fact]
-        public void Send_SkipsNoRecipientsAndRefusesBlankEntriesAndUnusableSettings()
+        public void Send_TakesAnEmptyRecipientListAsSentAndRefusesABlankEntry()
         {
             using (SmtpSink sink = new SmtpSink())
             {
                 Pos.LogIn(Pos.Settings(sink.Port));
                 m_SendMail.Send(new EMailMessage { MailAddress = " ", Title = "Receipt", Body = "Thank you" });
                 Assert.Throws<ArgumentException>(() => m_SendMail.Send(new EMailMessage { MailAddress = "ann@example.com,,bob@example.com", Title = "Receipt", Body = "Thank you" }));
-
-                Pos.LogIn(null);
-                UTongException error = Assert.Throws<UTongException>(() => m_SendMail.Send(new EMailMessage { MailAddress = "ann@example.com", Title = "Receipt", Body = "Thank you" }));
-                Assert.Equal("6296", error.Message);
                 Assert.Empty(sink.Mails);
             }
         }
