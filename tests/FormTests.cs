@@ -45,9 +45,9 @@ namespace Addon.SendMail.Tests
                 Assert.True(Pos.PumpUntil(() => sink.Mails.Count == 2, 10));
                 Assert.Equal("dan@example.com", Assert.Single(sink.Mails[1].To));
 
-                Assert.Contains(Application.OpenForms.Cast<Form>(), form => form is frmDeamon);
+                Assert.NotEmpty(Application.OpenForms.OfType<frmDeamon>());
                 sendMail.StopDeamon();
-                Assert.True(Pos.PumpUntil(() => !Application.OpenForms.Cast<Form>().Any(form => form is frmDeamon), 5));
+                Assert.True(Pos.PumpUntil(() => !Application.OpenForms.OfType<frmDeamon>().Any(), 5));
             }
         }
 
