@@ -108,8 +108,7 @@ namespace Addon.SendMail
 
         /// <summary>
         /// Runs forever: each pass sends pending mail, then waits 100 ticks of 600 ms (60 s) after
-        /// Success or 300 ms (30 s) otherwise, plus 1 s. m_Status is never set to Success in this
-        /// class, so the 30 s wait applies unless that changes.
+        /// Success or 300 ms (30 s) otherwise, plus 1 s.
         /// </summary>
         private void DeamonThread()
         {
@@ -127,10 +126,12 @@ namespace Addon.SendMail
                     try
                     {
                         this.DemonProcess();
+                        m_Status = Status.Success;
                         AlreadyShowErrMessage = false;
                     }
                     catch (Exception exc)
                     {
+                        m_Status = Status.SystemError;
                         m_Title = LoginLanguage.Instance.GetValue("6242");
                         m_Message = exc.Message;
                         if (!AlreadyShowErrMessage)

@@ -63,6 +63,7 @@ namespace Addon.SendMail.Tests
             NotifyIcon trayIcon = (NotifyIcon)typeof(frmDeamon).GetField("notifyIcon1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(daemon);
             Assert.True(Pos.PumpUntil(() => trayIcon.BalloonTipTitle == "6242", 10));
             Assert.Equal("6296", trayIcon.BalloonTipText);
+            Assert.Equal(ToolTipIcon.Error, trayIcon.BalloonTipIcon);
             Assert.Equal("0/0", Pos.State(database, "01", "1"));
             sendMail.StopDeamon();
         }
