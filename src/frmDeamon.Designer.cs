@@ -16,6 +16,7 @@ namespace Addon.SendMail
             if (disposing && (components != null))
             {
                 components.Dispose();
+                notifyIcon1.Dispose();
             }
             base.Dispose(disposing);
         }

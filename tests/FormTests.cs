@@ -45,9 +45,11 @@ namespace Addon.SendMail.Tests
                 Assert.True(Pos.PumpUntil(() => sink.Mails.Count == 2, 10));
                 Assert.Equal("dan@example.com", Assert.Single(sink.Mails[1].To));
 
-                Assert.NotEmpty(Application.OpenForms.OfType<frmDeamon>());
+                bool trayIconDisposed = false;
+                DaemonTrayIcon().Disposed += (sender, e) => trayIconDisposed = true;
                 sendMail.StopDeamon();
                 Assert.True(Pos.PumpUntil(() => !Application.OpenForms.OfType<frmDeamon>().Any(), 5));
+                Assert.True(trayIconDisposed);
             }
         }
 
@@ -59,8 +61,7 @@ namespace Addon.SendMail.Tests
 
             sendMail.StartDeamon();
 
-            frmDeamon daemon = Application.OpenForms.OfType<frmDeamon>().Last();
-            NotifyIcon trayIcon = (NotifyIcon)typeof(frmDeamon).GetField("notifyIcon1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(daemon);
+            NotifyIcon trayIcon = DaemonTrayIcon();
             Assert.True(Pos.PumpUntil(() => trayIcon.BalloonTipTitle == "6242", 10));
             Assert.Equal("6296", trayIcon.BalloonTipText);
             Assert.Equal(ToolTipIcon.Error, trayIcon.BalloonTipIcon);
@@ -112,6 +113,15 @@ namespace Addon.SendMail.Tests
             Assert.Equal(new object[] { "smtp.example.com", "till", "secret", "Your receipt", "Thank you", "shop@example.com", "Corner Shop", true, true, false, 587m, true, false }, seen);
             BASD saved = VarObject.g_BasInfo.GetBASD("A0197");
             Assert.Equal(new[] { "smtp2.example.com", "2525", "till", "secret", "1", "1" }, new[] { saved.Field1, saved.Field2, saved.Field3, saved.Field4, saved.Field9, saved.Field10 });
+        }
+
+        /// <summary>
+        /// The tray icon of the last daemon form that is open.
+        /// </summary>
+        private static NotifyIcon DaemonTrayIcon()
+        {
+            frmDeamon daemon = Application.OpenForms.OfType<frmDeamon>().Last();
+            return (NotifyIcon)typeof(frmDeamon).GetField("notifyIcon1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(daemon);
         }
     }
 }
