@@ -156,6 +156,8 @@ namespace Addon.SendMail
 		{
 			try
 			{
+				if (this.m_BASD == null)
+					this.m_BASD = new BASD { Code = "A0197" };
 				this.m_BASD.Field1                        = ConvertUtil.Instance.ToString(this.txtHost.Text);
 				// The numeric editor's value is saved as a string, so Field2 round-trips through
 				// ToInt32 on load.

@@ -27,8 +27,9 @@ namespace Addon.SendMail
         {
             try
             {
-                // Settings that fail CanSendEmail give a null client here; the check on the next
-                // line throws before that null is used.
+                // Settings that fail CanSendEmail give a null client here, and the check on the
+                // next line throws. The web service route without an SMTP server, port or sender
+                // also gives a null client, and its mail goes to the web service alone.
                 using (SmtpClient client = CreateSMTPClient(mail.SMTPSetting))
                 {
                     if (!CheckMailServer(mail.SMTPSetting))
@@ -37,6 +38,12 @@ namespace Addon.SendMail
                     // it processed and deletes its attachment.
                     if (mail.MailAddress.Trim() == string.Empty)
                         return;
+                    if (client == null)
+                    {
+                        if (!SendEmailUsingOurServer(mail))
+                            throw new UTongException(LoginLanguage.Instance.GetValue("6296"));
+                        return;
+                    }
                     using (MailMessage mailMessage = new MailMessage())
                     {
                         try
@@ -213,6 +220,8 @@ namespace Addon.SendMail
             {
                 if (!CanSendEmail(sMTPSettings))
                     return null; // if Setting then Cannot Send Mail
+                if (sMTPSettings.UseRenravelServer && (string.IsNullOrEmpty(sMTPSettings.Host) || ConvertUtil.Instance.ToInt32(sMTPSettings.Port) <= 0 || string.IsNullOrEmpty(sMTPSettings.SnderAddress)))
+                    return null; // the web service route needs no SMTP server
                 return new SmtpClient
                 {
                     Host = sMTPSettings.Host,

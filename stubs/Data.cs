@@ -191,9 +191,9 @@ namespace Retail.DataLayer
                         result.Tables.Add(list);
                         return result;
                     case "sp_MailManage_InsertUpdate":
-                        return Write(database, "MailManage", parameters, true, "StoreCode", "POSCode", "SeqNo");
+                        return Write(database, "MailManage", parameters, "StoreCode", "POSCode", "SeqNo");
                     case "sp_BASD_Update":
-                        return Write(database, "BASD", parameters, false, "Code");
+                        return Write(database, "BASD", parameters, "Code");
                     default:
                         throw new ArgumentException("No such procedure: " + cmdParameter.ProcedureName);
                 }
@@ -205,21 +205,18 @@ namespace Retail.DataLayer
             return table.Rows.Cast<DataRow>().Where(row => keys.All(key => ConvertUtil.Instance.ToString(row[key]) == parameters[key]));
         }
 
-        private DataSet Write(DataSet database, string tableName, Dictionary<string, string> parameters, bool insert, params string[] keys)
+        private DataSet Write(DataSet database, string tableName, Dictionary<string, string> parameters, params string[] keys)
         {
             DataTable table = database.Tables[tableName];
             DataRow row = FindRows(table, parameters, keys).FirstOrDefault();
-            if (row == null && insert)
+            if (row == null)
                 table.Rows.Add(row = table.NewRow());
-            if (row != null)
+            foreach (DataColumn column in table.Columns)
             {
-                foreach (DataColumn column in table.Columns)
-                {
-                    if (parameters.ContainsKey(column.ColumnName))
-                        row[column] = parameters[column.ColumnName];
-                }
-                database.WriteXml(m_IAccessLayer.FileName, XmlWriteMode.WriteSchema);
+                if (parameters.ContainsKey(column.ColumnName))
+                    row[column] = parameters[column.ColumnName];
             }
+            database.WriteXml(m_IAccessLayer.FileName, XmlWriteMode.WriteSchema);
             return new DataSet();
         }
     }
@@ -260,7 +257,7 @@ namespace Retail.DataLayer
     public class DLBASD
     {
         /// <summary>
-        /// Writes Field1 to Field11 into the record with the same Code.
+        /// Writes Field1 to Field11 into the record with the same Code, else inserts it.
         /// </summary>
         public CommandParameter sp_BASD_Update(BASD basd)
         {

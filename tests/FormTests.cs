@@ -70,13 +70,14 @@ namespace Addon.SendMail.Tests
         }
 
         [Fact]
-        public void Option_KeepsTheDialogOpenWhenThereIsNoRecordToSave()
+        public void Option_SavesTheFirstRecordWhenThereIsNone()
         {
             Pos.LogIn(null);
             DialogResult afterSave = DialogResult.Retry;
             SMTPOption dialog = new SMTPOption();
             dialog.Shown += (sender, e) =>
             {
+                dialog.Controls.Find("txtHost", true).Single().Text = "smtp.example.com";
                 ((Button)dialog.Controls.Find("btnSave", true).Single()).PerformClick();
                 afterSave = dialog.DialogResult;
                 dialog.Close();
@@ -84,8 +85,8 @@ namespace Addon.SendMail.Tests
 
             dialog.ShowDialog();
 
-            Assert.Equal(DialogResult.None, afterSave);
-            Assert.Null(VarObject.g_BasInfo.GetBASD("A0197"));
+            Assert.Equal(DialogResult.OK, afterSave);
+            Assert.Equal("smtp.example.com", VarObject.g_BasInfo.GetBASD("A0197").Field1);
         }
 
         [Fact]

@@ -60,6 +60,10 @@ namespace Addon.SendMail.Tests
             Pos.LogIn(Pos.Settings(closedPort, false));
             Assert.Throws<UTongException>(() => m_SendMail.Send(new EMailMessage { MailAddress = "ann@example.com", Title = "Receipt", Body = "Thank you", AddFiles = { file } }));
             Assert.False(Directory.Exists(REST_Helper.OutboxFolder));
+
+            Pos.LogIn(new BASD { Code = "A0197", Field2 = "0", Field10 = "1" });
+            m_SendMail.Send(new EMailMessage { MailAddress = "ann@example.com", Title = "Receipt", Body = "Thank you" });
+            Assert.Single(Directory.GetFiles(REST_Helper.OutboxFolder));
         }
 
         [Fact]
