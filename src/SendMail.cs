@@ -17,7 +17,7 @@ namespace Addon.SendMail
         {
         }
 
-        #region ISendMail ImplementS
+        #region ISendMail Implements
 
         /// <summary>
         /// Send Email
@@ -98,8 +98,8 @@ namespace Addon.SendMail
                         {
                             // Attachments are disposed to release file handles before the caller
                             // deletes the files; if they stayed open, File.Delete would fail.
-                            foreach (var attachment in mailMessage?.Attachments)
-                                attachment?.Dispose();
+                            foreach (var attachment in mailMessage.Attachments)
+                                attachment.Dispose();
                         }
 
                     }
@@ -120,7 +120,7 @@ namespace Addon.SendMail
         {
             try
             {
-                return Retail.Util.REST_Helper.SendEmail(mail.Title, mail.Body, mail.MailAddress.Split(',').ToArray(), useHtml, mail.GetFilePairs());
+                return Retail.Util.REST_Helper.SendEmail(mail.Title, mail.Body, mail.MailAddress.Split(','), useHtml, mail.GetFilePairs());
             }
             catch
             {
@@ -193,16 +193,16 @@ namespace Addon.SendMail
             }
         }
 
-        public bool CheckMailServer(SMTPSettings sMTPSettings)
+        public bool CheckMailServer(SMTPSettings smtpSettings)
         {
             try
             {
-                if (!CanSendEmail(sMTPSettings))
+                if (!CanSendEmail(smtpSettings))
                     return false;
                 // The web service route does not use the SMTP host, so the port probe is skipped.
-                if (sMTPSettings.UseRenravelServer)
+                if (smtpSettings.UseRenravelServer)
                     return true;
-                return NetUtil.Instance.CheckRemotePort(sMTPSettings.Host, ConvertUtil.Instance.ToInt32(sMTPSettings.Port));
+                return NetUtil.Instance.CheckRemotePort(smtpSettings.Host, ConvertUtil.Instance.ToInt32(smtpSettings.Port));
             }
             catch
             {
@@ -214,20 +214,20 @@ namespace Addon.SendMail
         /// <summary>
         /// Create Instance of SMTP Client
         /// </summary>
-        public static SmtpClient CreateSMTPClient(SMTPSettings sMTPSettings)
+        public static SmtpClient CreateSMTPClient(SMTPSettings smtpSettings)
         {
             try
             {
-                if (!CanSendEmail(sMTPSettings))
+                if (!CanSendEmail(smtpSettings))
                     return null; // if Setting then Cannot Send Mail
-                if (sMTPSettings.UseRenravelServer && (string.IsNullOrEmpty(sMTPSettings.Host) || ConvertUtil.Instance.ToInt32(sMTPSettings.Port) <= 0 || string.IsNullOrEmpty(sMTPSettings.SnderAddress)))
+                if (smtpSettings.UseRenravelServer && (string.IsNullOrEmpty(smtpSettings.Host) || ConvertUtil.Instance.ToInt32(smtpSettings.Port) <= 0 || string.IsNullOrEmpty(smtpSettings.SnderAddress)))
                     return null; // the web service route needs no SMTP server
                 return new SmtpClient
                 {
-                    Host = sMTPSettings.Host,
-                    Port = ConvertUtil.Instance.ToInt32(sMTPSettings.Port),
-                    Credentials = new NetworkCredential(sMTPSettings.UsertID, sMTPSettings.Password),
-                    EnableSsl = sMTPSettings.UseSSl
+                    Host = smtpSettings.Host,
+                    Port = ConvertUtil.Instance.ToInt32(smtpSettings.Port),
+                    Credentials = new NetworkCredential(smtpSettings.UsertID, smtpSettings.Password),
+                    EnableSsl = smtpSettings.UseSSl
                 };
             }
             catch
@@ -239,20 +239,20 @@ namespace Addon.SendMail
         /// <summary>
         /// Seting For BASD must be TRUE 
         /// </summary>
-        public static bool CanSendEmail(SMTPSettings sMTPSettings)
+        public static bool CanSendEmail(SMTPSettings smtpSettings)
         {
             // The IsBASDSet flag gates everything, and when the web service route is enabled the
             // SMTP fields below are not required.
-            if (!sMTPSettings.IsBASDSet)
+            if (!smtpSettings.IsBASDSet)
                 return false;
-            if (sMTPSettings.UseRenravelServer)
+            if (smtpSettings.UseRenravelServer)
                 return true;
-            if (string.IsNullOrEmpty(sMTPSettings.Host) ||
-                string.IsNullOrEmpty(sMTPSettings.Port) ||
-                string.IsNullOrEmpty(sMTPSettings.UsertID) ||
-                string.IsNullOrEmpty(sMTPSettings.Password) ||
-                string.IsNullOrEmpty(sMTPSettings.SnderAddress) ||
-                string.IsNullOrEmpty(sMTPSettings.SenderName))
+            if (string.IsNullOrEmpty(smtpSettings.Host) ||
+                string.IsNullOrEmpty(smtpSettings.Port) ||
+                string.IsNullOrEmpty(smtpSettings.UsertID) ||
+                string.IsNullOrEmpty(smtpSettings.Password) ||
+                string.IsNullOrEmpty(smtpSettings.SnderAddress) ||
+                string.IsNullOrEmpty(smtpSettings.SenderName))
                 return false;
             return true;
         }

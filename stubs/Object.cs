@@ -42,7 +42,7 @@ namespace Retail.Object
         /// <summary>
         /// Whether mail can be sent with the given settings.
         /// </summary>
-        bool CheckMailServer(SMTPSettings sMTPSettings);
+        bool CheckMailServer(SMTPSettings smtpSettings);
     }
 
     /// <summary>
