@@ -120,23 +120,23 @@ namespace Addon.SendMail
                 ShowBalloonTip();
                 // Shows an error balloon only on the first failure of a run of failures; one
                 // successful pass re-arms it, so a persistent fault does not pop up every cycle.
-                bool AlreadyShowErrMessage = false;
+                bool alreadyShowErrMessage = false;
                 while (true)
                 {
                     try
                     {
                         this.DemonProcess();
                         m_Status = Status.Success;
-                        AlreadyShowErrMessage = false;
+                        alreadyShowErrMessage = false;
                     }
                     catch (Exception exc)
                     {
                         m_Status = Status.SystemError;
                         m_Title = LoginLanguage.Instance.GetValue("6242");
                         m_Message = exc.Message;
-                        if (!AlreadyShowErrMessage)
+                        if (!alreadyShowErrMessage)
                             ShowBalloonTip();
-                        AlreadyShowErrMessage = true;
+                        alreadyShowErrMessage = true;
                     }
                     // Wait is sliced into 100 sleeps so a forced run is noticed within one slice
                     // instead of after the full interval.
@@ -166,13 +166,13 @@ namespace Addon.SendMail
         {
             try
             {
-                DLMailManage dLMailManage = new DLMailManage();
-                CommandParameter cmdParameter = dLMailManage.sp_MailManage_GetList(LoginPOS.Instance.StoreCode, LoginPOS.Instance.POSCode , "0", "3");
+                DLMailManage dlMailManage = new DLMailManage();
+                CommandParameter cmdParameter = dlMailManage.sp_MailManage_GetList(LoginPOS.Instance.StoreCode, LoginPOS.Instance.POSCode , "0", "3");
                 System.Data.DataSet dataSet = new CDataLayerBase(m_IAccessLayer).GetProc(ref cmdParameter);
-                var MailManages = dLMailManage.FillData(dataSet.Tables[0]);
-                if (MailManages.Count > 0 && !m_SendMail.CheckMailServer())
+                var mailManages = dlMailManage.FillData(dataSet.Tables[0]);
+                if (mailManages.Count > 0 && !m_SendMail.CheckMailServer())
                     throw new UTongException(LoginLanguage.Instance.GetValue("6296"));
-                MailManages.ForEach(SendMail);
+                mailManages.ForEach(SendMail);
                 // The title and message are only built here; they are displayed when the tray icon
                 // is clicked or an error balloon replaces them.
                 m_Title = string.Format("{0} : {1}", LoginLanguage.Instance.GetValue("4968"), DateTime.Now);
@@ -220,12 +220,12 @@ namespace Addon.SendMail
             }
         }
 
-        private void MailManageUpdate(Retail.Object.MailManage mailmanage)
+        private void MailManageUpdate(MailManage mailmanage)
         {
             try
             {
-                DLMailManage dLMailManage = new DLMailManage();
-                CommandParameter cmdParameter = dLMailManage.sp_MailManage_InsertUpdate(mailmanage);
+                DLMailManage dlMailManage = new DLMailManage();
+                CommandParameter cmdParameter = dlMailManage.sp_MailManage_InsertUpdate(mailmanage);
                 new CDataLayerBase(m_IAccessLayer).ExecProc(ref cmdParameter);
             }
             catch (Exception)
